@@ -1,0 +1,209 @@
+using System;
+using DevExpress.Utils;
+using Workshell.Json;
+using NLog;
+using System.Data;
+using System.Text.RegularExpressions;
+using DataAccess;
+
+namespace App.Dialogs {
+    internal partial class PatternFlagsStore {
+        private PatternEntry entry;
+
+        #region Constructor
+
+        /// <summary>
+        /// Option flags live in the database, not in this object. Every getter and setter queries
+        /// it through the entry.
+        /// </summary>
+        public PatternFlagsStore(PatternEntry b) {
+            this.entry = b;
+        }
+
+        #endregion
+
+        #region Public Instance Methods
+
+        /// <summary>
+        /// Builds the full flag set and writes it once. The five Is calls on the source each run
+        /// their own query.
+        /// </summary>
+        public void CopyOptionsFrom(PatternFlagsStore a) {
+            OptionFlags flags = OptionFlags.None;
+
+            if(a.IsIgnoreCase()) {
+                flags |= OptionFlags.IgnoreCase;
+            }
+
+            if(a.IsMultiLine()) {
+                flags |= OptionFlags.MultiLine;
+            }
+
+            if(a.IsSingleLine()) {
+                flags |= OptionFlags.SingleLine;
+            }
+
+            if(a.IsExplicitCapture()) {
+                flags |= OptionFlags.ExplicitCapture;
+            }
+
+            if(a.IsIgnorePatternWhitespace()) {
+                flags |= OptionFlags.IgnorePatternWhitespace;
+            }
+
+            this.vb(flags);
+        }
+
+        public void SetFlags(OptionFlags a) {
+            this.vb(a);
+        }
+
+        /// <summary>
+        /// Maps flag by flag, so the numeric values of OptionFlags need not match RegexOptions. For
+        /// example, IgnoreCase|SingleLine becomes RegexOptions.IgnoreCase|RegexOptions.Singleline.
+        /// </summary>
+        public RegexOptions ToRegexOptions() {
+            OptionFlags flags = this.ReadFlags();
+
+            RegexOptions options = RegexOptions.None;
+
+            if((flags & OptionFlags.IgnoreCase) == OptionFlags.IgnoreCase) {
+                options |= RegexOptions.IgnoreCase;
+            }
+
+            if((flags & OptionFlags.MultiLine) == OptionFlags.MultiLine) {
+                options |= RegexOptions.Multiline;
+            }
+
+            if((flags & OptionFlags.SingleLine) == OptionFlags.SingleLine) {
+                options |= RegexOptions.Singleline;
+            }
+
+            if((flags & OptionFlags.ExplicitCapture) == OptionFlags.ExplicitCapture) {
+                options |= RegexOptions.ExplicitCapture;
+            }
+
+            if((flags & OptionFlags.IgnorePatternWhitespace) == OptionFlags.IgnorePatternWhitespace) {
+                options |= RegexOptions.IgnorePatternWhitespace;
+            }
+
+            return options;
+        }
+
+        #endregion
+
+        #region Private Instance Methods
+
+        /// <summary>
+        /// The single scalar result is taken as the whole stored flag set for this entry.
+        /// </summary>
+        private OptionFlags ReadFlags() {
+            QueryCommand<OptionFlags> v = new QueryCommand<OptionFlags>(this.entry.vn().wt().xc(), 10);
+            v.Parameter(AppStrings.ayh(), this.entry.vn().wt().xb(this.entry.vp()), DbType.String);
+
+            OptionFlags flags = v.Scalar(AppStrings.azr(), ResultMode.Scalar);
+            return flags;
+        }
+
+        #endregion
+
+        #region Option Methods
+
+        public PatternEntry Entry() { return this.entry; }
+
+        /// <summary>
+        /// Each getter runs a fresh query. Reading several options means several round trips.
+        /// </summary>
+        public bool IsIgnoreCase() {
+            OptionFlags flags = this.ReadFlags();
+            return (flags & OptionFlags.IgnoreCase) == OptionFlags.IgnoreCase;
+        }
+
+        /// <summary>
+        /// Read, change one bit, write the whole set back. The other stored bits keep their values.
+        /// </summary>
+        public void SetIgnoreCase(bool value) {
+            OptionFlags flags = this.ReadFlags();
+
+            if(value == true) {
+                flags |= OptionFlags.IgnoreCase;
+            } else {
+                // Clears only this bit. For example, IgnoreCase|MultiLine with value false becomes
+                // MultiLine.
+                flags &= ~OptionFlags.IgnoreCase;
+            }
+
+            this.vb(flags);
+        }
+
+        public bool IsMultiLine() {
+            OptionFlags flags = this.ReadFlags();
+            return (flags & OptionFlags.MultiLine) == OptionFlags.MultiLine;
+        }
+
+        public void SetMultiLine(bool value) {
+            OptionFlags flags = this.ReadFlags();
+
+            if(value == true) {
+                flags |= OptionFlags.MultiLine;
+            } else {
+                flags &= ~OptionFlags.MultiLine;
+            }
+
+            this.vb(flags);
+        }
+
+        public bool IsSingleLine() {
+            OptionFlags flags = this.ReadFlags();
+            return (flags & OptionFlags.SingleLine) == OptionFlags.SingleLine;
+        }
+
+        public void SetSingleLine(bool value) {
+            OptionFlags flags = this.ReadFlags();
+
+            if(value == true) {
+                flags |= OptionFlags.SingleLine;
+            } else {
+                flags &= ~OptionFlags.SingleLine;
+            }
+
+            this.vb(flags);
+        }
+
+        public bool IsExplicitCapture() {
+            OptionFlags flags = this.ReadFlags();
+            return (flags & OptionFlags.ExplicitCapture) == OptionFlags.ExplicitCapture;
+        }
+
+        public void SetExplicitCapture(bool value) {
+            OptionFlags flags = this.ReadFlags();
+
+            if(value == true) {
+                flags |= OptionFlags.ExplicitCapture;
+            } else {
+                flags &= ~OptionFlags.ExplicitCapture;
+            }
+
+            this.vb(flags);
+        }
+
+        public bool IsIgnorePatternWhitespace() {
+            OptionFlags flags = this.ReadFlags();
+            return (flags & OptionFlags.IgnorePatternWhitespace) == OptionFlags.IgnorePatternWhitespace;
+        }
+
+        public void SetIgnorePatternWhitespace(bool value) {
+            OptionFlags flags = this.ReadFlags();
+
+            if(value == true) {
+                flags |= OptionFlags.IgnorePatternWhitespace;
+            } else {
+                flags &= ~OptionFlags.IgnorePatternWhitespace;
+            }
+
+            this.vb(flags);
+        }
+
+        #endregion
+    }
+}
