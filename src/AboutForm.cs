@@ -1,4 +1,5 @@
 using System;
+using System.Reflection;
 using System.Windows.Forms;
 
 namespace App.Dialogs
@@ -19,6 +20,12 @@ namespace App.Dialogs
 			// Filling the panel is set after InitializeComponent, which leaves the browser at its
 			// designer size of 120 by 72.
 			licenseBrowser.Dock = DockStyle.Fill;
+		}
+
+		private void AboutForm_Load(object sender, EventArgs e)
+		{
+			Assembly assembly = typeof(AboutForm).Assembly;
+			nameVersionLabel.Text = assembly.GetCustomAttribute<AssemblyProductAttribute>().Product + " " + assembly.GetName().Version;
 		}
 
 		private void InitializeComponent()

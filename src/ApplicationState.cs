@@ -1,10 +1,7 @@
 using System;
 using System.Collections.Generic;
-using DevExpress.Utils;
-using Workshell.Json;
+using Newtonsoft.Json;
 using NLog;
-using DevExpress.Skins;
-using DevExpress.LookAndFeel;
 using System.Threading;
 using System.Xml.XPath;
 
@@ -33,6 +30,23 @@ namespace App.Dialogs {
         #endregion
 
         #region Public Static Methods
+
+        /// <summary>
+        /// Reads the command line: the first switch makes the program portable, the second turns
+        /// on debugging. Other arguments are left alone.
+        /// </summary>
+        public static void Initialize(string[] args) {
+            ApplicationState.knownCounts = new Dictionary<string, int>();
+
+            foreach (string arg in args) {
+                string key = ToLowerKey(arg);
+
+                if (MatchesFirstSwitch(key))
+                    ApplicationState.portable = true;
+                else if (MatchesSecondSwitch(key))
+                    ApplicationState.debug = true;
+            }
+        }
 
         /// <summary>
         /// Returns the shared dictionary itself, so changes made by callers affect every reader.

@@ -1,6 +1,6 @@
 using System;
 using System.Drawing;
-using Syvotro.Json;
+using Newtonsoft.Json;
 
 namespace App.Dialogs
 {

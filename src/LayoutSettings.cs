@@ -1,4 +1,4 @@
-using Workshell.Json;
+using Newtonsoft.Json;
 
 namespace App.Dialogs {
     public class LayoutSettings {

@@ -4,12 +4,8 @@ using System.Windows.Forms;
 using System.Runtime.CompilerServices;
 using System.ComponentModel;
 using System.Diagnostics.CodeAnalysis;
-using DevExpress.Skins;
-using DevExpress.Utils;
-using Microsoft.WindowsAPICodePack.Dialogs;
 using Microsoft.WindowsAPICodePack.Taskbar;
 using System.Text.RegularExpressions;
-using DevExpress.XtraBars;
 using App.Highlighting;
 
 namespace App.Dialogs

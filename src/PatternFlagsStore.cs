@@ -1,6 +1,5 @@
 using System;
-using DevExpress.Utils;
-using Workshell.Json;
+using Newtonsoft.Json;
 using NLog;
 using System.Data;
 using System.Text.RegularExpressions;
@@ -103,6 +102,16 @@ namespace App.Dialogs {
 
             OptionFlags flags = v.Scalar(AppStrings.azr(), ResultMode.Scalar);
             return flags;
+        }
+
+        /// <summary>
+        /// Writes the whole flag set to the entry's row.
+        /// </summary>
+        private void vb(OptionFlags a) {
+            QueryCommand<int> v = new QueryCommand<int>(this.entry.vn().wt().xc(), 10);
+            v.Parameter("@options", (int)a, DbType.Int32);
+            v.Parameter("@key", this.entry.vn().wt().xb(this.entry.vp()), DbType.String);
+            v.Execute("UPDATE patterns SET options = @options WHERE key = @key");
         }
 
         #endregion

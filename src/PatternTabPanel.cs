@@ -13,7 +13,7 @@ namespace App.Dialogs
 	{
 		protected const RegexOptions DefaultOptions = RegexOptions.None;
 
-		private PatternDocument document;
+		private DocumentBase document;
 		private XtraTabPage tabPage;
 		private bool isModified;
 		private string displayName;
@@ -27,7 +27,7 @@ namespace App.Dialogs
 		}
 
 		// Constructor
-		public PatternTabPanel(PatternDocument document, XtraTabPage tabPage, string displayName) : this()
+		public PatternTabPanel(DocumentBase document, XtraTabPage tabPage, string displayName) : this()
 		{
 			this.document = document;
 			this.tabPage = tabPage;
@@ -48,7 +48,7 @@ namespace App.Dialogs
 		public virtual void ValidateState() { }
 		public virtual void ApplyState() { }
 
-		protected PatternDocument Document
+		protected DocumentBase Document
 		{ get { return this.document; } }
 
 		protected XtraTabPage TabPage

@@ -1,5 +1,5 @@
 using System;
-using Workshell.Json;
+using Newtonsoft.Json;
 
 namespace App.Dialogs {
     /// <summary>
