@@ -21,7 +21,7 @@ namespace App
 		private ToolStripMenuItem optionsMenuItem;
 		private ToolStripMenuItem helpMenu;
 		private ToolStripMenuItem aboutMenuItem;
-		internal ListBox patternList;
+		private ListBox patternList;
 
 		// Constructor
 		public MainForm(PatternCollection patterns)
