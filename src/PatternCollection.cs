@@ -16,9 +16,9 @@ namespace App.Dialogs {
         public PatternCollection(string path) {
             this.database = new PatternDatabase(path);
 
-            new QueryCommand<int>(this.database.xc(), 10).Execute("CREATE TABLE IF NOT EXISTS patterns (key TEXT PRIMARY KEY, name TEXT, pattern TEXT, replacement TEXT, options INTEGER NOT NULL DEFAULT 0)");
+            new QueryCommand<int>(this.database.ConnectionString(), 10).Execute("CREATE TABLE IF NOT EXISTS patterns (key TEXT PRIMARY KEY, name TEXT, pattern TEXT, replacement TEXT, options INTEGER NOT NULL DEFAULT 0)");
 
-            this.entries = new QueryCommand<PatternEntry>(this.database.xc(), 10).Rows(
+            this.entries = new QueryCommand<PatternEntry>(this.database.ConnectionString(), 10).Rows(
                 "SELECT name, pattern, replacement FROM patterns ORDER BY key",
                 row => new PatternEntry(this, row.GetString(0), row.GetString(1), row.GetString(2)));
         }
@@ -26,9 +26,7 @@ namespace App.Dialogs {
         public List<PatternEntry> Entries
         { get { return this.entries; } }
 
-        public List<PatternEntry> wy() { return this.entries; }
-
-        public PatternDatabase wt() { return this.database; }
+        public PatternDatabase Database() { return this.database; }
 
         /// <summary>
         /// Stores a new entry with no options set.
@@ -53,9 +51,9 @@ namespace App.Dialogs {
         }
 
         private void Write(string sql, string oldName, string name, string pattern, string replacement) {
-            QueryCommand<int> command = new QueryCommand<int>(this.database.xc(), 10);
-            command.Parameter("@old", this.database.xb(oldName), DbType.String);
-            command.Parameter("@key", this.database.xb(name), DbType.String);
+            QueryCommand<int> command = new QueryCommand<int>(this.database.ConnectionString(), 10);
+            command.Parameter("@old", this.database.KeyOf(oldName), DbType.String);
+            command.Parameter("@key", this.database.KeyOf(name), DbType.String);
             command.Parameter("@name", name, DbType.String);
             command.Parameter("@pattern", pattern, DbType.String);
             command.Parameter("@replacement", replacement, DbType.String);

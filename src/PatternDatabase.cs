@@ -13,12 +13,12 @@ namespace App.Dialogs {
             this.connectionString = builder.ConnectionString;
         }
 
-        public string xc() { return this.connectionString; }
+        public string ConnectionString() { return this.connectionString; }
 
         /// <summary>
         /// The row key of a name. Names are unique ignoring case, so the key is the name in
         /// invariant lower case.
         /// </summary>
-        public string xb(string name) { return name.ToLowerInvariant(); }
+        public string KeyOf(string name) { return name.ToLowerInvariant(); }
     }
 }

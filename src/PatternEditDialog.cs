@@ -349,9 +349,9 @@ namespace App.Dialogs
             }
             else if (this.pattern == null)
             {
-                foreach (PatternEntry bmark in this.patterns.wy())
+                foreach (PatternEntry bmark in this.patterns.Entries)
                 {
-                    if (string.Compare(bmark.vq(), this.nameBox.Text, true) == 0)
+                    if (string.Compare(bmark.Name, this.nameBox.Text, true) == 0)
                     {
                         this.okButton.Enabled = false;
                         return;
@@ -359,11 +359,11 @@ namespace App.Dialogs
                 }
                 this.okButton.Enabled = true;
             }
-            else if (string.Compare(this.pattern.vq(), this.nameBox.Text, true) != 0)
+            else if (string.Compare(this.pattern.Name, this.nameBox.Text, true) != 0)
             {
-                foreach (PatternEntry bmark2 in this.patterns.wy())
+                foreach (PatternEntry bmark2 in this.patterns.Entries)
                 {
-                    if (string.Compare(bmark2.vq(), this.nameBox.Text, true) == 0)
+                    if (string.Compare(bmark2.Name, this.nameBox.Text, true) == 0)
                     {
                         this.okButton.Enabled = false;
                         return;

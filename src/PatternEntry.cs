@@ -19,10 +19,6 @@ namespace App.Dialogs {
 
         public string Replacement { get; set; }
 
-        public string vq() { return this.Name; }
-
-        public string vp() { return this.Name; }
-
-        public PatternCollection vn() { return this.collection; }
+        public PatternCollection Collection() { return this.collection; }
     }
 }

@@ -50,11 +50,11 @@ namespace App.Dialogs {
                 flags |= OptionFlags.IgnorePatternWhitespace;
             }
 
-            this.vb(flags);
+            this.WriteFlags(flags);
         }
 
         public void SetFlags(OptionFlags a) {
-            this.vb(a);
+            this.WriteFlags(a);
         }
 
         /// <summary>
@@ -97,8 +97,8 @@ namespace App.Dialogs {
         /// The single scalar result is taken as the whole stored flag set for this entry.
         /// </summary>
         private OptionFlags ReadFlags() {
-            QueryCommand<OptionFlags> v = new QueryCommand<OptionFlags>(this.entry.vn().wt().xc(), 10);
-            v.Parameter(AppStrings.ayh(), this.entry.vn().wt().xb(this.entry.vp()), DbType.String);
+            QueryCommand<OptionFlags> v = new QueryCommand<OptionFlags>(this.entry.Collection().Database().ConnectionString(), 10);
+            v.Parameter(AppStrings.ayh(), this.entry.Collection().Database().KeyOf(this.entry.Name), DbType.String);
 
             OptionFlags flags = v.Scalar(AppStrings.azr(), ResultMode.Scalar);
             return flags;
@@ -107,10 +107,10 @@ namespace App.Dialogs {
         /// <summary>
         /// Writes the whole flag set to the entry's row.
         /// </summary>
-        private void vb(OptionFlags a) {
-            QueryCommand<int> v = new QueryCommand<int>(this.entry.vn().wt().xc(), 10);
+        private void WriteFlags(OptionFlags a) {
+            QueryCommand<int> v = new QueryCommand<int>(this.entry.Collection().Database().ConnectionString(), 10);
             v.Parameter("@options", (int)a, DbType.Int32);
-            v.Parameter("@key", this.entry.vn().wt().xb(this.entry.vp()), DbType.String);
+            v.Parameter("@key", this.entry.Collection().Database().KeyOf(this.entry.Name), DbType.String);
             v.Execute("UPDATE patterns SET options = @options WHERE key = @key");
         }
 
@@ -142,7 +142,7 @@ namespace App.Dialogs {
                 flags &= ~OptionFlags.IgnoreCase;
             }
 
-            this.vb(flags);
+            this.WriteFlags(flags);
         }
 
         public bool IsMultiLine() {
@@ -159,7 +159,7 @@ namespace App.Dialogs {
                 flags &= ~OptionFlags.MultiLine;
             }
 
-            this.vb(flags);
+            this.WriteFlags(flags);
         }
 
         public bool IsSingleLine() {
@@ -176,7 +176,7 @@ namespace App.Dialogs {
                 flags &= ~OptionFlags.SingleLine;
             }
 
-            this.vb(flags);
+            this.WriteFlags(flags);
         }
 
         public bool IsExplicitCapture() {
@@ -193,7 +193,7 @@ namespace App.Dialogs {
                 flags &= ~OptionFlags.ExplicitCapture;
             }
 
-            this.vb(flags);
+            this.WriteFlags(flags);
         }
 
         public bool IsIgnorePatternWhitespace() {
@@ -210,7 +210,7 @@ namespace App.Dialogs {
                 flags &= ~OptionFlags.IgnorePatternWhitespace;
             }
 
-            this.vb(flags);
+            this.WriteFlags(flags);
         }
 
         #endregion
