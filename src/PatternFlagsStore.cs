@@ -15,8 +15,8 @@ namespace App.Dialogs {
         /// Option flags live in the database, not in this object. Every getter and setter queries
         /// it through the entry.
         /// </summary>
-        public PatternFlagsStore(PatternEntry b) {
-            this.entry = b;
+        public PatternFlagsStore(PatternEntry entry) {
+            this.entry = entry;
         }
 
         #endregion
@@ -27,34 +27,34 @@ namespace App.Dialogs {
         /// Builds the full flag set and writes it once. The five Is calls on the source each run
         /// their own query.
         /// </summary>
-        public void CopyOptionsFrom(PatternFlagsStore a) {
+        public void CopyOptionsFrom(PatternFlagsStore source) {
             OptionFlags flags = OptionFlags.None;
 
-            if(a.IsIgnoreCase()) {
+            if(source.IsIgnoreCase()) {
                 flags |= OptionFlags.IgnoreCase;
             }
 
-            if(a.IsMultiLine()) {
+            if(source.IsMultiLine()) {
                 flags |= OptionFlags.MultiLine;
             }
 
-            if(a.IsSingleLine()) {
+            if(source.IsSingleLine()) {
                 flags |= OptionFlags.SingleLine;
             }
 
-            if(a.IsExplicitCapture()) {
+            if(source.IsExplicitCapture()) {
                 flags |= OptionFlags.ExplicitCapture;
             }
 
-            if(a.IsIgnorePatternWhitespace()) {
+            if(source.IsIgnorePatternWhitespace()) {
                 flags |= OptionFlags.IgnorePatternWhitespace;
             }
 
             this.WriteFlags(flags);
         }
 
-        public void SetFlags(OptionFlags a) {
-            this.WriteFlags(a);
+        public void SetFlags(OptionFlags flags) {
+            this.WriteFlags(flags);
         }
 
         /// <summary>
@@ -97,21 +97,20 @@ namespace App.Dialogs {
         /// The single scalar result is taken as the whole stored flag set for this entry.
         /// </summary>
         private OptionFlags ReadFlags() {
-            QueryCommand<OptionFlags> v = new QueryCommand<OptionFlags>(this.entry.Collection().Database().ConnectionString(), 10);
-            v.Parameter(AppStrings.ayh(), this.entry.Collection().Database().KeyOf(this.entry.Name), DbType.String);
+            QueryCommand<OptionFlags> command = new QueryCommand<OptionFlags>(this.entry.Collection().Database().ConnectionString(), 10);
+            command.Parameter(AppStrings.ayh(), this.entry.Collection().Database().KeyOf(this.entry.Name), DbType.String);
 
-            OptionFlags flags = v.Scalar(AppStrings.azr(), ResultMode.Scalar);
-            return flags;
+            return command.Scalar(AppStrings.azr(), ResultMode.Scalar);
         }
 
         /// <summary>
         /// Writes the whole flag set to the entry's row.
         /// </summary>
-        private void WriteFlags(OptionFlags a) {
-            QueryCommand<int> v = new QueryCommand<int>(this.entry.Collection().Database().ConnectionString(), 10);
-            v.Parameter("@options", (int)a, DbType.Int32);
-            v.Parameter("@key", this.entry.Collection().Database().KeyOf(this.entry.Name), DbType.String);
-            v.Execute("UPDATE patterns SET options = @options WHERE key = @key");
+        private void WriteFlags(OptionFlags flags) {
+            QueryCommand<int> command = new QueryCommand<int>(this.entry.Collection().Database().ConnectionString(), 10);
+            command.Parameter("@options", (int)flags, DbType.Int32);
+            command.Parameter("@key", this.entry.Collection().Database().KeyOf(this.entry.Name), DbType.String);
+            command.Execute("UPDATE patterns SET options = @options WHERE key = @key");
         }
 
         #endregion
@@ -134,7 +133,7 @@ namespace App.Dialogs {
         public void SetIgnoreCase(bool value) {
             OptionFlags flags = this.ReadFlags();
 
-            if(value == true) {
+            if(value) {
                 flags |= OptionFlags.IgnoreCase;
             } else {
                 // Clears only this bit. For example, IgnoreCase|MultiLine with value false becomes
@@ -153,7 +152,7 @@ namespace App.Dialogs {
         public void SetMultiLine(bool value) {
             OptionFlags flags = this.ReadFlags();
 
-            if(value == true) {
+            if(value) {
                 flags |= OptionFlags.MultiLine;
             } else {
                 flags &= ~OptionFlags.MultiLine;
@@ -170,7 +169,7 @@ namespace App.Dialogs {
         public void SetSingleLine(bool value) {
             OptionFlags flags = this.ReadFlags();
 
-            if(value == true) {
+            if(value) {
                 flags |= OptionFlags.SingleLine;
             } else {
                 flags &= ~OptionFlags.SingleLine;
@@ -187,7 +186,7 @@ namespace App.Dialogs {
         public void SetExplicitCapture(bool value) {
             OptionFlags flags = this.ReadFlags();
 
-            if(value == true) {
+            if(value) {
                 flags |= OptionFlags.ExplicitCapture;
             } else {
                 flags &= ~OptionFlags.ExplicitCapture;
@@ -204,7 +203,7 @@ namespace App.Dialogs {
         public void SetIgnorePatternWhitespace(bool value) {
             OptionFlags flags = this.ReadFlags();
 
-            if(value == true) {
+            if(value) {
                 flags |= OptionFlags.IgnorePatternWhitespace;
             } else {
                 flags &= ~OptionFlags.IgnorePatternWhitespace;
