@@ -15,8 +15,8 @@ namespace App.Dialogs {
         /// <summary>
         /// Replaces the whole layout with defaults.
         /// </summary>
-        private static void ResetLayout(SettingsRoot a) {
-            a.bfu = new LayoutSettings();
+        private static void ResetLayout(SettingsRoot settings) {
+            settings.Layout = new LayoutSettings();
         }
 
         #endregion
@@ -73,20 +73,20 @@ namespace App.Dialogs {
         /// <summary>
         /// Invariant lowering keeps switch matching independent of the current culture.
         /// </summary>
-        private static string ToLowerKey(string aj) {
-            return aj.ToLowerInvariant();
+        private static string ToLowerKey(string argument) {
+            return argument.ToLowerInvariant();
         }
 
         /// <summary>
         /// == is an ordinal, case-sensitive comparison, so arguments need lowering with ToLowerKey
         /// first.
         /// </summary>
-        private static bool MatchesFirstSwitch(string aj) {
-            return aj == AppStrings.bax();
+        private static bool MatchesFirstSwitch(string key) {
+            return key == AppStrings.bax();
         }
 
-        private static bool MatchesSecondSwitch(string aj) {
-            return aj == AppStrings.bay();
+        private static bool MatchesSecondSwitch(string key) {
+            return key == AppStrings.bay();
         }
 
         #endregion

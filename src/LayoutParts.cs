@@ -3,14 +3,14 @@ namespace App.Dialogs {
     /// The parts of LayoutSettings. Each copy method returns a new object with the same values.
     /// </summary>
     public class WindowPlacement {
-        public WindowPlacement ki() { return (WindowPlacement)this.MemberwiseClone(); }
+        public WindowPlacement Clone() { return (WindowPlacement)this.MemberwiseClone(); }
     }
 
     public class ToolbarSettings {
-        public ToolbarSettings ahi() { return (ToolbarSettings)this.MemberwiseClone(); }
+        public ToolbarSettings Clone() { return (ToolbarSettings)this.MemberwiseClone(); }
     }
 
     public class DockingSettings {
-        public DockingSettings xl() { return (DockingSettings)this.MemberwiseClone(); }
+        public DockingSettings Clone() { return (DockingSettings)this.MemberwiseClone(); }
     }
 }

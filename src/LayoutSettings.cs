@@ -17,17 +17,17 @@ namespace App.Dialogs {
         #endregion
 
         /// <summary>
-        /// The copy starts from a fresh instance. Its parts are then replaced with the results of
-        /// ki, ahi and xl on this instance's parts.
+        /// The copy starts from a fresh instance. Its parts are then replaced with copies of this
+        /// instance's parts.
         /// </summary>
         public LayoutSettings Clone() {
-            LayoutSettings v = new LayoutSettings();
+            LayoutSettings copy = new LayoutSettings();
 
-            v.WindowSizePosition = this.WindowSizePosition.ki();
-            v.Toolbar = this.Toolbar.ahi();
-            v.Docking = this.Docking.xl();
+            copy.WindowSizePosition = this.WindowSizePosition.Clone();
+            copy.Toolbar = this.Toolbar.Clone();
+            copy.Docking = this.Docking.Clone();
 
-            return v;
+            return copy;
         }
 
         #region Properties

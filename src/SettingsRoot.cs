@@ -1,8 +1,8 @@
 namespace App.Dialogs {
     /// <summary>
-    /// The saved settings. bfu holds the window layout.
+    /// The saved settings. Layout holds the window layout.
     /// </summary>
     internal class SettingsRoot {
-        public LayoutSettings bfu;
+        public LayoutSettings Layout;
     }
 }
