@@ -29,22 +29,22 @@ namespace App.Dialogs
         }
 
         /// <summary>
-        /// Add mode: the pattern stays null, so any existing name blocks OK.
+        /// Add mode: the entry stays null, so any existing name blocks OK.
         /// </summary>
-        internal PatternEditDialog(PatternCollection bookmarks)
+        internal PatternEditDialog(PatternCollection patterns)
             : this()
     {
-        this.patterns = bookmarks;
+        this.patterns = patterns;
         }
 
         /// <summary>
         /// Edit mode: the entry may keep its own name, including a change of case only.
         /// </summary>
-        internal PatternEditDialog(PatternCollection bookmarks, PatternEntry bookmark)
+        internal PatternEditDialog(PatternCollection patterns, PatternEntry entry)
             : this()
     {
-        this.patterns = bookmarks;
-        this.pattern = bookmark;
+        this.patterns = patterns;
+        this.entry = entry;
         }
 
         protected override void Dispose(bool disposing)
@@ -60,9 +60,9 @@ namespace App.Dialogs
     {
         this.components = new System.ComponentModel.Container();
         this.patternGroup = new System.Windows.Forms.GroupBox();
-        this.inputBox = new HighlightTextBox();
+        this.patternBox = new HighlightTextBox();
         this.replacementGroup = new System.Windows.Forms.GroupBox();
-        this.textBox = new System.Windows.Forms.TextBox();
+        this.replacementBox = new System.Windows.Forms.TextBox();
         this.optionsGroup = new System.Windows.Forms.GroupBox();
         this.ignorePatternWhitespaceCheck = new System.Windows.Forms.CheckBox();
         this.explicitCaptureCheck = new System.Windows.Forms.CheckBox();
@@ -83,7 +83,7 @@ namespace App.Dialogs
         //
         //GroupBox1
         //
-        this.patternGroup.Controls.Add(this.inputBox);
+        this.patternGroup.Controls.Add(this.patternBox);
         this.patternGroup.Location = new System.Drawing.Point(8, 64);
         this.patternGroup.Name = global::AppStrings.alr();
         this.patternGroup.Padding = new System.Windows.Forms.Padding(8);
@@ -94,20 +94,20 @@ namespace App.Dialogs
         //
         //RichTextBoxPatternInput
         //
-        this.inputBox.AcceptsTab = true;
-        this.inputBox.DetectUrls = false;
-        this.inputBox.Dock = System.Windows.Forms.DockStyle.Fill;
-        this.inputBox.Font = new System.Drawing.Font(global::AppStrings.ahy(), 12f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
-        this.inputBox.Location = new System.Drawing.Point(8, 21);
-        this.inputBox.Name = global::AppStrings.alt();
-        this.inputBox.ScrollBars = System.Windows.Forms.RichTextBoxScrollBars.Vertical;
-        this.inputBox.Size = new System.Drawing.Size(408, 123);
-        this.inputBox.TabIndex = 0;
-        this.inputBox.Text = global::AppStrings.ajq();
+        this.patternBox.AcceptsTab = true;
+        this.patternBox.DetectUrls = false;
+        this.patternBox.Dock = System.Windows.Forms.DockStyle.Fill;
+        this.patternBox.Font = new System.Drawing.Font(global::AppStrings.ahy(), 12f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
+        this.patternBox.Location = new System.Drawing.Point(8, 21);
+        this.patternBox.Name = global::AppStrings.alt();
+        this.patternBox.ScrollBars = System.Windows.Forms.RichTextBoxScrollBars.Vertical;
+        this.patternBox.Size = new System.Drawing.Size(408, 123);
+        this.patternBox.TabIndex = 0;
+        this.patternBox.Text = global::AppStrings.ajq();
         //
         //GroupBox2
         //
-        this.replacementGroup.Controls.Add(this.textBox);
+        this.replacementGroup.Controls.Add(this.replacementBox);
         this.replacementGroup.Location = new System.Drawing.Point(8, 288);
         this.replacementGroup.Name = global::AppStrings.alu();
         this.replacementGroup.Padding = new System.Windows.Forms.Padding(8);
@@ -118,14 +118,14 @@ namespace App.Dialogs
         //
         //TextBoxReplacementInput
         //
-        this.textBox.Dock = System.Windows.Forms.DockStyle.Fill;
-        this.textBox.Font = new System.Drawing.Font(global::AppStrings.ahy(), 12f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
-        this.textBox.Location = new System.Drawing.Point(8, 21);
-        this.textBox.Multiline = true;
-        this.textBox.Name = global::AppStrings.alw();
-        this.textBox.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
-        this.textBox.Size = new System.Drawing.Size(408, 123);
-        this.textBox.TabIndex = 0;
+        this.replacementBox.Dock = System.Windows.Forms.DockStyle.Fill;
+        this.replacementBox.Font = new System.Drawing.Font(global::AppStrings.ahy(), 12f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
+        this.replacementBox.Location = new System.Drawing.Point(8, 21);
+        this.replacementBox.Multiline = true;
+        this.replacementBox.Name = global::AppStrings.alw();
+        this.replacementBox.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
+        this.replacementBox.Size = new System.Drawing.Size(408, 123);
+        this.replacementBox.TabIndex = 0;
         //
         //GroupBox3
         //
@@ -199,7 +199,7 @@ namespace App.Dialogs
         //ButtonOk
         //
         this.okButton.DialogResult = System.Windows.Forms.DialogResult.OK;
-        this.okButton.Image = (System.Drawing.Image)Icons.ga();
+        this.okButton.Image = Icons.ga();
         this.okButton.Location = new System.Drawing.Point(272, 448);
         this.okButton.Name = global::AppStrings.amd();
         this.okButton.Size = new System.Drawing.Size(75, 23);
@@ -212,7 +212,7 @@ namespace App.Dialogs
         //ButtonCancel
         //
         this.cancelButton.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-        this.cancelButton.Image = (System.Drawing.Image)Icons.fa();
+        this.cancelButton.Image = Icons.fa();
         this.cancelButton.Location = new System.Drawing.Point(352, 448);
         this.cancelButton.Name = global::AppStrings.amf();
         this.cancelButton.Size = new System.Drawing.Size(75, 23);
@@ -266,8 +266,8 @@ namespace App.Dialogs
         this.ShowInTaskbar = false;
         this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
         this.Text = global::AppStrings.any();
-        this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.RunMode);
-        this.Load += new System.EventHandler(this.RunMode);
+        this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.StopValidation);
+        this.Load += new System.EventHandler(this.StartValidation);
         this.Shown += new System.EventHandler(this.FocusNameBox);
         this.patternGroup.ResumeLayout(false);
         this.replacementGroup.ResumeLayout(false);
@@ -292,9 +292,9 @@ namespace App.Dialogs
 
     private Button cancelButton;
 
-    internal HighlightTextBox inputBox;
+    internal HighlightTextBox patternBox;
 
-    internal TextBox textBox;
+    internal TextBox replacementBox;
 
     internal CheckBox singleLineCheck;
 
@@ -316,12 +316,12 @@ namespace App.Dialogs
 
     private PatternCollection patterns;
 
-    private PatternEntry pattern;
+    private PatternEntry entry;
         /// <summary>
         /// Validation polls on the timer instead of reacting to text changes. It runs from Load
         /// until FormClosing.
         /// </summary>
-        private void RunMode(object sender, EventArgs e)
+        private void StartValidation(object sender, EventArgs e)
         {
             this.validationTimer.Start();
         }
@@ -329,7 +329,7 @@ namespace App.Dialogs
         /// <summary>
         /// Stopping here keeps Tick from reading controls while the form is being closed.
         /// </summary>
-        private void RunMode(object sender, FormClosingEventArgs e)
+        private void StopValidation(object sender, FormClosingEventArgs e)
         {
             this.validationTimer.Stop();
         }
@@ -343,15 +343,15 @@ namespace App.Dialogs
             {
                 this.okButton.Enabled = false;
             }
-            else if (string.IsNullOrEmpty(this.inputBox.Text))
+            else if (string.IsNullOrEmpty(this.patternBox.Text))
             {
                 this.okButton.Enabled = false;
             }
-            else if (this.pattern == null)
+            else if (this.entry == null)
             {
-                foreach (PatternEntry bmark in this.patterns.Entries)
+                foreach (PatternEntry existing in this.patterns.Entries)
                 {
-                    if (string.Compare(bmark.Name, this.nameBox.Text, true) == 0)
+                    if (string.Compare(existing.Name, this.nameBox.Text, true) == 0)
                     {
                         this.okButton.Enabled = false;
                         return;
@@ -359,11 +359,11 @@ namespace App.Dialogs
                 }
                 this.okButton.Enabled = true;
             }
-            else if (string.Compare(this.pattern.Name, this.nameBox.Text, true) != 0)
+            else if (string.Compare(this.entry.Name, this.nameBox.Text, true) != 0)
             {
-                foreach (PatternEntry bmark2 in this.patterns.Entries)
+                foreach (PatternEntry existing in this.patterns.Entries)
                 {
-                    if (string.Compare(bmark2.Name, this.nameBox.Text, true) == 0)
+                    if (string.Compare(existing.Name, this.nameBox.Text, true) == 0)
                     {
                         this.okButton.Enabled = false;
                         return;

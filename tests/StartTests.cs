@@ -45,7 +45,7 @@ public class StartTests : IDisposable
 
 	[Theory]
 	[InlineData(typeof(PatternEditorForm), "patternBox", "checkInputsTimer_Tick", "acceptButton")]
-	[InlineData(typeof(PatternEditDialog), "inputBox", "ValidateInput", "okButton")]
+	[InlineData(typeof(PatternEditDialog), "patternBox", "ValidateInput", "okButton")]
 	public void OkIsEnabledOnlyForANameAndPatternWithAFreeName(Type type, string patternBox, string tick, string button)
 	{
 		PatternCollection patterns = new PatternCollection(path);
