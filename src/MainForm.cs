@@ -45,7 +45,7 @@ namespace App
 				if (dialog.ShowDialog(this) != DialogResult.OK)
 					return;
 
-				PatternEntry entry = patterns.Add(dialog.nameBox.Text, dialog.patternBox.Text, dialog.testInputBox.Text);
+				PatternEntry entry = patterns.Add(dialog.nameBox.Text, dialog.patternBox.Text, dialog.replacementBox.Text);
 				new PatternFlagsStore(entry).SetFlags(ReadFlags(dialog));
 				RefreshPatternList();
 			}
@@ -62,7 +62,7 @@ namespace App
 			{
 				dialog.nameBox.Text = entry.Name;
 				dialog.patternBox.Text = entry.Pattern;
-				dialog.testInputBox.Text = entry.Replacement;
+				dialog.replacementBox.Text = entry.Replacement;
 				dialog.ignoreCaseCheck.Checked = store.IsIgnoreCase();
 				dialog.multiLineCheck.Checked = store.IsMultiLine();
 				dialog.singleLineCheck.Checked = store.IsSingleLine();
@@ -72,7 +72,7 @@ namespace App
 				if (dialog.ShowDialog(this) != DialogResult.OK)
 					return;
 
-				patterns.Update(entry, dialog.nameBox.Text, dialog.patternBox.Text, dialog.testInputBox.Text);
+				patterns.Update(entry, dialog.nameBox.Text, dialog.patternBox.Text, dialog.replacementBox.Text);
 				store.SetFlags(ReadFlags(dialog));
 				RefreshPatternList();
 			}

@@ -19,7 +19,7 @@ namespace App.Dialogs
 		private System.Windows.Forms.Button acceptButton;
 		private System.Windows.Forms.Button cancelButton;
 		internal HighlightTextBox patternBox;
-		internal System.Windows.Forms.TextBox testInputBox;
+		internal System.Windows.Forms.TextBox replacementBox;
 		internal System.Windows.Forms.CheckBox singleLineCheck;
 		internal System.Windows.Forms.CheckBox multiLineCheck;
 		internal System.Windows.Forms.CheckBox ignoreCaseCheck;
@@ -138,7 +138,7 @@ namespace App.Dialogs
 			testTextGroup = new System.Windows.Forms.GroupBox();
 			patternBox = new HighlightTextBox();
 			substitutionGroup = new System.Windows.Forms.GroupBox();
-			testInputBox = new System.Windows.Forms.TextBox();
+			replacementBox = new System.Windows.Forms.TextBox();
 			optionsGroup = new System.Windows.Forms.GroupBox();
 			ignorePatternWhitespaceCheck = new System.Windows.Forms.CheckBox();
 			explicitCaptureCheck = new System.Windows.Forms.CheckBox();
@@ -186,7 +186,7 @@ namespace App.Dialogs
 			// 
 			// gbSubstitution
 			// 
-			substitutionGroup.Controls.Add(testInputBox);
+			substitutionGroup.Controls.Add(replacementBox);
 			substitutionGroup.Location = new System.Drawing.Point(8, 288);
 			substitutionGroup.Name = "gbSubstitution";
 			substitutionGroup.Padding = new System.Windows.Forms.Padding(8);
@@ -197,14 +197,14 @@ namespace App.Dialogs
 			// 
 			// tstxtSubstitution
 			// 
-			testInputBox.Dock = System.Windows.Forms.DockStyle.Fill;
-			testInputBox.Font = new System.Drawing.Font("Courier New", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			testInputBox.Location = new System.Drawing.Point(8, 21);
-			testInputBox.Multiline = true;
-			testInputBox.Name = "tstxtSubstitution";
-			testInputBox.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
-			testInputBox.Size = new System.Drawing.Size(696, 123);
-			testInputBox.TabIndex = 0;
+			replacementBox.Dock = System.Windows.Forms.DockStyle.Fill;
+			replacementBox.Font = new System.Drawing.Font("Courier New", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			replacementBox.Location = new System.Drawing.Point(8, 21);
+			replacementBox.Multiline = true;
+			replacementBox.Name = "tstxtSubstitution";
+			replacementBox.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
+			replacementBox.Size = new System.Drawing.Size(696, 123);
+			replacementBox.TabIndex = 0;
 			// 
 			// gbOptions
 			// 
