@@ -44,9 +44,9 @@ public class StartTests : IDisposable
 	}
 
 	[Theory]
-	[InlineData(typeof(PatternEditorForm), "patternBox", "checkInputsTimer_Tick", "acceptButton")]
-	[InlineData(typeof(PatternEditDialog), "patternBox", "ValidateInput", "okButton")]
-	public void OkIsEnabledOnlyForANameAndPatternWithAFreeName(Type type, string patternBox, string tick, string button)
+	[InlineData(typeof(PatternEditorForm), "checkInputsTimer_Tick", "acceptButton")]
+	[InlineData(typeof(PatternEditDialog), "ValidateInput", "okButton")]
+	public void OkIsEnabledOnlyForANameAndPatternWithAFreeName(Type type, string tick, string button)
 	{
 		PatternCollection patterns = new PatternCollection(path);
 		PatternEntry digits = patterns.Add("Digits", @"\d+", "#");
@@ -58,7 +58,7 @@ public class StartTests : IDisposable
 			using (Form form = (Form)Activator.CreateInstance(type, Members, null, arguments, null))
 			{
 				Field<TextBox>(form, "nameBox").Text = name;
-				Field<Control>(form, patternBox).Text = pattern;
+				Field<Control>(form, "patternBox").Text = pattern;
 				type.GetMethod(tick, Members).Invoke(form, new object[] { null, EventArgs.Empty });
 				return Field<Button>(form, button).Enabled;
 			}
